@@ -1,0 +1,38 @@
+using Microsoft.VisualBasic;
+using System;
+using System.Windows.Forms;
+
+namespace SimpleSender
+{
+    public partial class FrmWhatsApp
+    {
+        public FrmWhatsApp()
+        {
+            this.Load += this.FrmWhatsApp_Load;
+            InitializeComponent();
+        }
+
+        private void FrmWhatsApp_Load(object sender, EventArgs e)
+        {
+        }
+
+        private void IconButton2_Click(object sender, EventArgs e)
+        {
+            WhatsAppAccounts.AddWhatsAppAccount();
+        }
+
+        private void IconButton1_Click(object sender, EventArgs e)
+        {
+            // With no tabs there is no selection, and the click does nothing.
+            if (Information.IsNothing(TabControl1.SelectedTab))
+            {
+            }
+            else
+            {
+                // Removal is keyed by the selected tab's caption, so each caption must identify
+                // its account.
+                EngagerModule.RemoveInstance1(TabControl1.SelectedTab.Text);
+            }
+        }
+    }
+}

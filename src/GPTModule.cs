@@ -1,0 +1,49 @@
+using Microsoft.VisualBasic.CompilerServices;
+using Newtonsoft.Json;
+using System;
+using System.IO;
+
+namespace SimpleSender
+{
+    internal static class GPTModule
+    {
+        public static GptModel CurrentGPTModel;
+
+        /// <summary>
+        /// Any failure while serializing or writing is swallowed, so callers get no signal that the
+        /// settings were not saved.
+        /// </summary>
+        public static void SaveGPTtoJson(GptModel gptModel)
+        {
+            try
+            {
+                string text = JsonConvert.SerializeObject((object)gptModel, Formatting.Indented);
+                // The file name is appended directly to Getdata() with no separator inserted here.
+                File.WriteAllText(Conversions.ToString(Operators.ConcatenateObject(ClsSpecialDirectories.Getdata(), (object)"gtp.json")), text);
+            }
+            catch (Exception ex)
+            {
+                ProjectData.SetProjectError(ex);
+                Exception ex2 = ex;
+                ProjectData.ClearProjectError();
+            }
+        }
+
+        /// <summary>
+        /// Returns null when the file is missing, unreadable or not valid JSON, so callers must
+        /// handle null.
+        /// </summary>
+        public static GptModel LoadGPTFromJson()
+        {
+            try
+            {
+                string text = File.ReadAllText(Conversions.ToString(Operators.ConcatenateObject(ClsSpecialDirectories.Getdata(), (object)"gtp.json")));
+                return JsonConvert.DeserializeObject<GptModel>(text);
+            }
+            catch (Exception ex)
+            {
+                return null;
+            }
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Runtime.CompilerServices;
+using Newtonsoft.Json;
+
+namespace SimpleSender
+{
+    /// <summary>
+    /// Wraps a batch under the key inputMessage. The list stays null when that key is missing.
+    /// </summary>
+    public class ReceivedMessage2
+    {
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private List<InputMessage> _inputMessage;
+
+        public List<InputMessage> inputMessage
+        {
+            get
+            {
+                return this._inputMessage;
+            }
+            set
+            {
+                this._inputMessage = value;
+            }
+        }
+    }
+
+}

@@ -1,0 +1,713 @@
+using Microsoft.Web.WebView2.Core;
+using Microsoft.Web.WebView2.WinForms;
+using SimpleSender;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Runtime.CompilerServices;
+using System.Runtime.Versioning;
+using System.Windows.Forms;
+
+namespace SimpleSender
+{
+    public class Sender
+    {
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _id;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _name;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _shortName;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _pushname;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _type;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private bool _isBusiness;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private bool _isEnterprise;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private object[] _labels;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int _isContactSyncCompleted;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _formattedName;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _displayName;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _formattedShortName;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _formattedShortNameWithNonBreakingSpaces;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private bool _isMe;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _mentionName;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _notifyName;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private bool _isMyContact;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private bool _isPSA;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private bool _isUser;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private bool _isWAContact;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private ProfilePicThumbObj _profilePicThumbObj;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private object _msgs;
+
+        public string id
+        {
+            get
+            {
+                return _id;
+            }
+            set
+            {
+                _id = value;
+            }
+        }
+
+        public string name
+        {
+            get
+            {
+                return _name;
+            }
+            set
+            {
+                _name = value;
+            }
+        }
+
+        public string shortName
+        {
+            get
+            {
+                return _shortName;
+            }
+            set
+            {
+                _shortName = value;
+            }
+        }
+
+        public string pushname
+        {
+            get
+            {
+                return _pushname;
+            }
+            set
+            {
+                _pushname = value;
+            }
+        }
+
+        public string type
+        {
+            get
+            {
+                return _type;
+            }
+            set
+            {
+                _type = value;
+            }
+        }
+
+        public bool isBusiness
+        {
+            get
+            {
+                return _isBusiness;
+            }
+            set
+            {
+                _isBusiness = value;
+            }
+        }
+
+        public bool isEnterprise
+        {
+            get
+            {
+                return _isEnterprise;
+            }
+            set
+            {
+                _isEnterprise = value;
+            }
+        }
+
+        public object[] labels
+        {
+            get
+            {
+                return _labels;
+            }
+            set
+            {
+                _labels = value;
+            }
+        }
+
+        public int isContactSyncCompleted
+        {
+            get
+            {
+                return _isContactSyncCompleted;
+            }
+            set
+            {
+                _isContactSyncCompleted = value;
+            }
+        }
+
+        public string formattedName
+        {
+            get
+            {
+                return _formattedName;
+            }
+            set
+            {
+                _formattedName = value;
+            }
+        }
+
+        public string displayName
+        {
+            get
+            {
+                return _displayName;
+            }
+            set
+            {
+                _displayName = value;
+            }
+        }
+
+        public string formattedShortName
+        {
+            get
+            {
+                return _formattedShortName;
+            }
+            set
+            {
+                _formattedShortName = value;
+            }
+        }
+
+        public string formattedShortNameWithNonBreakingSpaces
+        {
+            get
+            {
+                return _formattedShortNameWithNonBreakingSpaces;
+            }
+            set
+            {
+                _formattedShortNameWithNonBreakingSpaces = value;
+            }
+        }
+
+        public bool isMe
+        {
+            get
+            {
+                return _isMe;
+            }
+            set
+            {
+                _isMe = value;
+            }
+        }
+
+        public string mentionName
+        {
+            get
+            {
+                return _mentionName;
+            }
+            set
+            {
+                _mentionName = value;
+            }
+        }
+
+        public string notifyName
+        {
+            get
+            {
+                return _notifyName;
+            }
+            set
+            {
+                _notifyName = value;
+            }
+        }
+
+        public bool isMyContact
+        {
+            get
+            {
+                return _isMyContact;
+            }
+            set
+            {
+                _isMyContact = value;
+            }
+        }
+
+        public bool isPSA
+        {
+            get
+            {
+                return _isPSA;
+            }
+            set
+            {
+                _isPSA = value;
+            }
+        }
+
+        public bool isUser
+        {
+            get
+            {
+                return _isUser;
+            }
+            set
+            {
+                _isUser = value;
+            }
+        }
+
+        public bool isWAContact
+        {
+            get
+            {
+                return _isWAContact;
+            }
+            set
+            {
+                _isWAContact = value;
+            }
+        }
+
+        public ProfilePicThumbObj profilePicThumbObj
+        {
+            get
+            {
+                return _profilePicThumbObj;
+            }
+            set
+            {
+                _profilePicThumbObj = value;
+            }
+        }
+
+        public object msgs
+        {
+            get
+            {
+                return _msgs;
+            }
+            set
+            {
+                _msgs = RuntimeHelpers.GetObjectValue(value);
+            }
+        }
+    }
+
+    public class UniqueShortNameMap
+    {
+    }
+
+    public class WAcatalog
+    {
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _title;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private List<ItemRow> _rows;
+
+        public string title
+        {
+            get
+            {
+                return _title;
+            }
+            set
+            {
+                _title = value;
+            }
+        }
+
+        public List<ItemRow> rows
+        {
+            get
+            {
+                return _rows;
+            }
+            set
+            {
+                _rows = value;
+            }
+        }
+    }
+
+    public class WACatalogDetails
+    {
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _CatalogTitle;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _CatalogSubTitle;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _CatalogMenuButton;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _CatalogDescription;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private List<WAcatalog> _Catalog;
+
+        public string CatalogTitle
+        {
+            get
+            {
+                return _CatalogTitle;
+            }
+            set
+            {
+                _CatalogTitle = value;
+            }
+        }
+
+        public string CatalogSubTitle
+        {
+            get
+            {
+                return _CatalogSubTitle;
+            }
+            set
+            {
+                _CatalogSubTitle = value;
+            }
+        }
+
+        public string CatalogMenuButton
+        {
+            get
+            {
+                return _CatalogMenuButton;
+            }
+            set
+            {
+                _CatalogMenuButton = value;
+            }
+        }
+
+        public string CatalogDescription
+        {
+            get
+            {
+                return _CatalogDescription;
+            }
+            set
+            {
+                _CatalogDescription = value;
+            }
+        }
+
+        public List<WAcatalog> Catalog
+        {
+            get
+            {
+                return _Catalog;
+            }
+            set
+            {
+                _Catalog = value;
+            }
+        }
+    }
+
+    public class WAProfileModel
+    {
+        public string ProfileName;
+
+        public string ProfileLocation;
+    }
+
+    public class whatsAppContactModel
+    {
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private Id _id;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private bool _isBusiness;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private int _isContactSyncCompleted;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private bool _isSmb;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _name;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _shortName;
+
+        public Id id
+        {
+            get
+            {
+                return _id;
+            }
+            set
+            {
+                _id = value;
+            }
+        }
+
+        public bool isBusiness
+        {
+            get
+            {
+                return _isBusiness;
+            }
+            set
+            {
+                _isBusiness = value;
+            }
+        }
+
+        public int isContactSyncCompleted
+        {
+            get
+            {
+                return _isContactSyncCompleted;
+            }
+            set
+            {
+                _isContactSyncCompleted = value;
+            }
+        }
+
+        public bool isSmb
+        {
+            get
+            {
+                return _isSmb;
+            }
+            set
+            {
+                _isSmb = value;
+            }
+        }
+
+        public string name
+        {
+            get
+            {
+                return _name;
+            }
+            set
+            {
+                _name = value;
+            }
+        }
+
+        public string shortName
+        {
+            get
+            {
+                return _shortName;
+            }
+            set
+            {
+                _shortName = value;
+            }
+        }
+    }
+
+    public class WhatsAppGroupModel
+    {
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _id;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _name;
+
+        public string id
+        {
+            get
+            {
+                return _id;
+            }
+            set
+            {
+                _id = value;
+            }
+        }
+
+        public string name
+        {
+            get
+            {
+                return _name;
+            }
+            set
+            {
+                _name = value;
+            }
+        }
+    }
+}
+
+namespace SimpleSender
+{
+    internal static class ModuleConfig
+    {
+        public static string AccountURL = "http://bws.vendor.example/admin/loginapi.ashx?username={0}&password={1}";
+
+        public static string ServerURL = "http://www.vendor.example/bws/ver/getdateex2.ashx";
+
+        public static bool LicenseMode = false;
+
+        public static string ServerLicense = "https://license.example/painel/";
+
+        public static string ApplicationTitle = "Wa Multi Contas";
+
+        public static string ApplicationVersion = Application.ProductVersion;
+
+        public static string BuildDate = WhatsappBulkSenderModule.GetBuildDate();
+
+        public static bool ShowBranding = true;
+
+        public static string CompanyName = "";
+
+        public static bool RequestLicenseAfter = false;
+
+        public static bool ShowAbout = true;
+
+        public static bool ShowLanguageOption = true;
+
+        public static bool ShowThemesOption = true;
+
+        public static bool ShowHelp = true;
+
+        public static bool ShowUpdateLicense = true;
+
+        public static string EncryptionPassword = "ENCRYPTION_PASSWORD";
+
+        public static string EncryptionKey = "ENCRYPTION_KEY";
+
+        public static string DemoMessage = "";
+
+        public static string phoneContact = "";
+
+        public static string nameContact = "";
+
+        public static string CurrentWaProfile;
+
+        public static bool Isbtn;
+
+        public static bool IsSendContact = false;
+
+        public static bool _withCatalog = false;
+
+        public static bool Iscall = false;
+
+        public static decimal Delay = 5m;
+
+        public static bool ChatGPTCheck = false;
+
+        public static bool IsOptin = false;
+
+        public static string MessageOptin = "Deseja sair da Nossa lista ?";
+
+        public static string OptionOptin1 = "Não";
+
+        public static string OptionOptin2 = "Sim... Quero Sair da Lista";
+
+        public static bool IsPoll = false;
+
+        public static string MessagePoll = "";
+
+        public static string OptionsPoll = "";
+
+        public static List<string> ordermessages = new List<string>();
+
+        public static bool issendimage = false;
+
+        public static string pathButtonInterative = "";
+
+        public static string messageButtonInterative = "";
+
+        public static string midiaButtonInterative = "";
+
+        public struct Brand
+        {
+            public static string CompanyName = "";
+
+            public static string SupportPhone = "";
+
+            public static string SupportEmail = "";
+
+            public static string HelpLink = "http://help.vendor.example/";
+
+            public static string SupportURL = "https://api.whatsapp.com/send?phone=5500000000";
+
+            public static string WebsiteURL = "";
+
+            public static string FaceBookURL = "";
+
+            public static string TwitterURL = "";
+
+            public static string YoutubeURL = "";
+
+            public static string InstagramUrl = "";
+
+            public static bool ShowWebsiteLink = true;
+
+            public static bool ShowEmailLink = true;
+
+            public static bool ShowWhatsAppLink = true;
+
+            public static bool ShowFacebookLink = true;
+
+            public static bool ShowYoutubeLink = true;
+
+            public static bool ShowInstagramLink = true;
+
+            public static bool ShowTwitterLink = true;
+        }
+    }
+}
