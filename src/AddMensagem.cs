@@ -654,7 +654,7 @@ namespace SimpleSender
 
             // The accounts form's panel is emptied before ListDataByCategory runs, so whatever
             // that call adds starts from an empty panel.
-            My.MyProject.Forms.FrmAccounts.Panel2.Controls.Clear();
+            My.MyProject.Forms.FrmWhatsApp.Panel2.Controls.Clear();
             BData.ListDataByCategory("");
             Close();
         }

@@ -81,7 +81,7 @@ namespace SimpleSender
         private bool _isGroup;
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private Contact _contact;
+        private Sender _contact;
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private object _groupMetadata;
@@ -388,7 +388,7 @@ namespace SimpleSender
         /// Contact and Presence stay null when absent from the input, so check them before reading
         /// their members.
         /// </summary>
-        public Contact contact
+        public Sender contact
         {
             get
             {

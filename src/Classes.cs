@@ -437,7 +437,7 @@ namespace SimpleSender
         private bool _notAddedByContact;
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private Participant[] _participants;
+        private GroupsContacts[] _participants;
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private object[] _pendingParticipants;
@@ -590,7 +590,7 @@ namespace SimpleSender
             }
         }
 
-        public Participant[] participants
+        public GroupsContacts[] participants
         {
             get
             {

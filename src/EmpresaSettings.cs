@@ -1,5 +1,3 @@
-using LT.Cripto;
-
 namespace SimpleSender
 {
     public class EmpresaSettings

@@ -1075,7 +1075,7 @@ namespace SimpleSender
 
         private void SetAutoReplyToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            My.MyProject.Forms.FrmAutoReply.ShowDialog();
+            My.MyProject.Forms.FrmRules.ShowDialog();
         }
 
         private void FrmChatbot_FormClosing(object sender, FormClosingEventArgs e)

@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.Runtime.CompilerServices;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
-using LT.Cripto;
 using mkrsoftwares;
 using System.Windows.Forms;
 using System.Drawing;

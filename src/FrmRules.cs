@@ -1539,6 +1539,22 @@ namespace SimpleSender
             TextBoxMessage = messageBox;
         }
 
+        /// <summary>
+        /// Wraps the selected text in a WhatsApp mark: "*" bold, "_" italic, "~" strike. With
+        /// nothing selected, a pair of marks goes in at the caret, which is left between them.
+        /// </summary>
+        private void TextControl(ref TextBox box, string mark)
+        {
+            int start = box.SelectionStart;
+            int length = box.SelectionLength;
+            box.SelectedText = mark + box.SelectedText + mark;
+            if (length == 0)
+                box.Select(start + mark.Length, 0);
+            else
+                box.Select(start, length + 2 * mark.Length);
+            box.Focus();
+        }
+
         private void ButtonClear_Click(object sender, EventArgs e)
         {
             ListViewAttachment.Items.Clear();
@@ -1960,8 +1976,7 @@ namespace SimpleSender
                 try
                 {
                     // Properties are read by name at runtime, and a failure stops the remaining
-                    // fields without a message. MessageDelay is not read here, so the delay box
-                    // keeps its current value.
+                    // fields without a message.
                     TextBoxRuleName.Text = Conversions.ToString(NewLateBinding.LateGet(R, null, "RuleName", new object[] {}, null, null, null));
                     ComboBox1.Text = Conversions.ToString(NewLateBinding.LateGet(R, null, "Operand", new object[] {}, null, null, null));
                     TextBoxKeyword.Text = Conversions.ToString(NewLateBinding.LateGet(R, null, "RuleKeyword", new object[] {}, null, null, null));
@@ -1969,6 +1984,7 @@ namespace SimpleSender
                     CheckBoxEnable.Checked = Conversions.ToBoolean(NewLateBinding.LateGet(R, null, "RuleStatus", new object[] {}, null, null, null));
                     TextBox1.Text = Conversions.ToString(NewLateBinding.LateGet(R, null, "CatalogFile", new object[] {}, null, null, null));
                     TextBox2.Text = Conversions.ToString(NewLateBinding.LateGet(R, null, "ButtonsFile", new object[] {}, null, null, null));
+                    MessageDelay.Value = Conversions.ToDecimal(NewLateBinding.LateGet(R, null, "MessageDelay", new object[] {}, null, null, null));
                     // Existing rows are cleared first, so an imported rule replaces the attachment
                     // list rather than adding to it.
                     ListViewAttachment.Items.Clear();

@@ -45,6 +45,7 @@ namespace SimpleSender
         {
             var resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmWhatsApp));
             TabControl1 = new TabControl();
+            Panel2 = new Panel();
             Panel1 = new Panel();
             IconButton1 = new IconButton();
             IconButton2 = new IconButton();
@@ -62,6 +63,16 @@ namespace SimpleSender
             TabControl1.SelectedIndex = 0;
             TabControl1.Size = new Size(857, 507);
             TabControl1.TabIndex = 3;
+            // 
+            // Panel2
+            // 
+            Panel2.AutoScroll = true;
+            Panel2.BackColor = Color.White;
+            Panel2.Dock = DockStyle.Fill;
+            Panel2.Location = new Point(857, 34);
+            Panel2.Name = "Panel2";
+            Panel2.Size = new Size(201, 507);
+            Panel2.TabIndex = 4;
             // 
             // Panel1
             // 
@@ -130,7 +141,8 @@ namespace SimpleSender
             // 
             AutoScaleDimensions = new SizeF(6f, 13f);
             AutoScaleMode = AutoScaleMode.Font;
-            ClientSize = new Size(858, 541);
+            ClientSize = new Size(1058, 541);
+            Controls.Add(Panel2);
             Controls.Add(TabControl1);
             Controls.Add(Panel1);
             Icon = (System.Drawing.Icon)resources.GetObject("$this.Icon");
@@ -142,6 +154,7 @@ namespace SimpleSender
 
         internal virtual TabControl TabControl1 { get; set; }
         internal virtual Panel Panel1 { get; set; }
+        internal virtual Panel Panel2 { get; set; }
 
         private Button _Button2;
 
@@ -173,7 +186,7 @@ namespace SimpleSender
 
         private void Button1_Click(object sender, EventArgs e)
         {
-            EngagerModule.AddWhatsAppAccount1();
+            WhatsAppAccounts.AddWhatsAppAccount();
         }
 
         private void Button2_Click(object sender, EventArgs e)
@@ -183,7 +196,7 @@ namespace SimpleSender
             }
             else
             {
-                EngagerModule.RemoveInstance1(TabControl1.SelectedTab.Text);
+                WhatsAppAccounts.RemoveInstance(TabControl1.SelectedTab.Text);
             }
         }
 

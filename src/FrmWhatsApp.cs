@@ -14,6 +14,8 @@ namespace SimpleSender
 
         private void FrmWhatsApp_Load(object sender, EventArgs e)
         {
+            Panel2.Controls.Clear();
+            BData.ListDataByCategory("");
         }
 
         private void IconButton2_Click(object sender, EventArgs e)
@@ -31,7 +33,7 @@ namespace SimpleSender
             {
                 // Removal is keyed by the selected tab's caption, so each caption must identify
                 // its account.
-                EngagerModule.RemoveInstance1(TabControl1.SelectedTab.Text);
+                WhatsAppAccounts.RemoveInstance(TabControl1.SelectedTab.Text);
             }
         }
     }

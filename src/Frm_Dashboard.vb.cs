@@ -846,7 +846,7 @@ namespace SimpleSender
                         var V = new ListViewItem();
                         V.Tag = ww;
                         V.Text = ww.AccountName;
-                        MeModel  dy = Newtonsoft.Json.JsonConvert.DeserializeObject<MeModel>(await ww.GetMe());
+                        Id  dy = Newtonsoft.Json.JsonConvert.DeserializeObject<Id>(await ww.GetMe());
                         if (dy is object)
                         {
                             V.SubItems.Add(dy.user);

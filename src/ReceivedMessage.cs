@@ -19,7 +19,7 @@ namespace SimpleSender
         /// does not affect what is read or written.
         /// </summary>
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private IdDetails _id;
+        private LastReceivedKey _id;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private bool _viewed;
@@ -190,7 +190,7 @@ namespace SimpleSender
         /// The nested identity object stays null when its key is missing or set to JSON null, so
         /// check it before reading its members.
         /// </summary>
-        public IdDetails id
+        public LastReceivedKey id
         {
             get
             {

@@ -11,9 +11,9 @@ namespace SimpleSender
     public class ReceivedMessage2
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private List<InputMessage> _inputMessage;
+        private List<ReceivedMessage> _inputMessage;
 
-        public List<InputMessage> inputMessage
+        public List<ReceivedMessage> inputMessage
         {
             get
             {

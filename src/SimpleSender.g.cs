@@ -346,6 +346,51 @@ namespace SimpleSender
     {
     }
 
+    public class ProfilePicThumbObj
+    {
+    }
+
+    public class Presence
+    {
+    }
+
+    public class LastReceivedKey
+    {
+    }
+
+    public class ItemRow
+    {
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _title;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private string _description;
+
+        public string title
+        {
+            get
+            {
+                return _title;
+            }
+            set
+            {
+                _title = value;
+            }
+        }
+
+        public string description
+        {
+            get
+            {
+                return _description;
+            }
+            set
+            {
+                _description = value;
+            }
+        }
+    }
+
     public class WAcatalog
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -165,10 +165,10 @@ namespace SimpleSender
                         tabPage.Controls.Add(current);
                         current.Visible = true;
                         current.Dock = DockStyle.Fill;
-                        MyProject.Forms.FrmAccounts.TabControl1.TabPages.Add(tabPage);
+                        MyProject.Forms.FrmWhatsApp.TabControl1.TabPages.Add(tabPage);
                         // Each new tab is selected in turn, so after a load the last one added
                         // ends up selected.
-                        MyProject.Forms.FrmAccounts.TabControl1.SelectTab(tabPage);
+                        MyProject.Forms.FrmWhatsApp.TabControl1.SelectTab(tabPage);
                     }
                 }
             }
@@ -177,7 +177,7 @@ namespace SimpleSender
         public static bool IsTabExist(string TabName)
         {
             bool flag = false;
-            IEnumerator enumerator = MyProject.Forms.FrmAccounts.TabControl1.TabPages.GetEnumerator();
+            IEnumerator enumerator = MyProject.Forms.FrmWhatsApp.TabControl1.TabPages.GetEnumerator();
             try
             {
                 while (enumerator.MoveNext())
@@ -217,7 +217,7 @@ namespace SimpleSender
             WhatsAppIntances.Remove(whatsAppIntance);
             whatsAppIntance.Dispose();
             TabPage tabPage = null;
-            IEnumerator enumerator2 = MyProject.Forms.FrmAccounts.TabControl1.TabPages.GetEnumerator();
+            IEnumerator enumerator2 = MyProject.Forms.FrmWhatsApp.TabControl1.TabPages.GetEnumerator();
             try
             {
                 while (enumerator2.MoveNext())
@@ -233,7 +233,7 @@ namespace SimpleSender
                 if (enumerator2 is IDisposable)
                     (enumerator2 as IDisposable).Dispose();
             }
-            MyProject.Forms.FrmAccounts.TabControl1.TabPages.Remove(tabPage);
+            MyProject.Forms.FrmWhatsApp.TabControl1.TabPages.Remove(tabPage);
             SaveInstances();
         }
 
@@ -259,9 +259,8 @@ namespace SimpleSender
         {
             string text = Interaction.GetSetting(Application.ProductName, "SavedInstances", "names", "");
             // Splitting on '\r' alone leaves the '\n' at the front of later parts. For example,
-            // "A\r\nB\r\n" becomes "A", "\nB" and "\n". The Length > 1 test drops the lone "\n"
-            // and the empty default, and Trim strips the leading '\n'. Names of one character are
-            // skipped too.
+            // "A\r\nB\r\n" becomes "A", "\nB" and "\n". Trim strips the leading '\n', and the
+            // Length > 0 test on the trimmed name drops the lone "\n" and the empty default.
             string[] array = text.Split('\r');
             checked
             {
@@ -269,7 +268,7 @@ namespace SimpleSender
                 for (int i = 0; i <= num; i++)
                 {
                     string text2 = array[i];
-                    if (text2.Length > 1)
+                    if (text2.Trim().Length > 0)
                     {
                         WhatsIntance = new WhatsAppIntance();
                         WhatsIntance.Name = text2.Trim();

@@ -1,0 +1,9 @@
+namespace SimpleSender
+{
+    internal static class EngagerModule
+    {
+        public static void Send1()
+        {
+        }
+    }
+}
