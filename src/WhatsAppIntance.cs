@@ -23,5 +23,9 @@ namespace SimpleSender
         {
             return Task.FromResult("null");
         }
+
+        public Task<string> SendMessage(string number, string text) { return Task.FromResult("null"); }
+        public Task<string> SendFile(string number, string file, string caption, bool asVoice) { return Task.FromResult("null"); }
+        public Task<string> SendPoll(string number, string question, string[] options) { return Task.FromResult("null"); }
     }
 }
