@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using SimpleSender.My;
 
@@ -28,7 +29,7 @@ namespace SimpleSender
             Text = ModuleConfig.ApplicationTitle;
             // The script that gives each account's page its WPP object is read once, from beside
             // the program, before the saved accounts open their pages.
-            string engine = Path.Combine(Application.StartupPath, "wppconnect-wa.js");
+            string engine = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "wppconnect-wa.js");
             if (File.Exists(engine))
                 WhatsAppAccounts.JSEngine = File.ReadAllText(engine);
             WhatsAppAccounts.LoadInstances();

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
-using System.Windows.Forms;
+using System.Reflection;
 using Newtonsoft.Json;
 
 namespace SimpleSender
@@ -17,7 +17,7 @@ namespace SimpleSender
         {
             if (Texts == null)
             {
-                string file = Path.Combine(Application.StartupPath, "language.json");
+                string file = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "language.json");
                 Texts = File.Exists(file) ? JsonConvert.DeserializeObject<List<ClsLangModel>>(File.ReadAllText(file)) : new List<ClsLangModel>();
             }
             foreach (ClsLangModel text in Texts)
