@@ -9,6 +9,7 @@ namespace SimpleSender
         public FrmWhatsApp()
         {
             this.Load += this.FrmWhatsApp_Load;
+            this.FormClosing += this.FrmWhatsApp_FormClosing;
             InitializeComponent();
         }
 
@@ -16,6 +17,17 @@ namespace SimpleSender
         {
             Panel2.Controls.Clear();
             BData.ListDataByCategory("");
+        }
+
+        private void FrmWhatsApp_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            // The tabs hold the accounts' browsers, which live as long as the program: closing the
+            // window only hides it.
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                Hide();
+            }
         }
 
         private void IconButton2_Click(object sender, EventArgs e)

@@ -16,10 +16,10 @@ namespace SimpleSender.Tests
 
         private static TabPage Tab(string name) => Accounts.TabControl1.TabPages.Cast<TabPage>().FirstOrDefault(t => t.Name == name);
 
-        private static Control Find(string account, string control) => Tab(account).Controls.Find(control, true).Single();
+        internal static Control Find(string account, string control) => Tab(account).Controls.Find(control, true).Single();
 
         /// <summary>"Adicionar Contas" with this name typed in the name dialog.</summary>
-        private static void Add(string name)
+        internal static void Add(string name)
         {
             // A profile left by an earlier run would be logged in at once.
             if (Directory.Exists(ClsSpecialDirectories.Getdata() + name))
@@ -36,7 +36,7 @@ namespace SimpleSender.Tests
             Accounts.IconButton2.PerformClick();
         }
 
-        private static void LogIn(string account, string number)
+        internal static void LogIn(string account, string number)
         {
             Accounts.TabControl1.SelectTab(Tab(account));
             Find(account, "TxtNumber").Text = number;
@@ -44,7 +44,7 @@ namespace SimpleSender.Tests
         }
 
         /// <summary>"Excluir Contas" on the account's tab; its profile folder goes too.</summary>
-        private static void Remove(string name)
+        internal static void Remove(string name)
         {
             Accounts.TabControl1.SelectTab(Tab(name));
             Accounts.IconButton1.PerformClick();
@@ -61,6 +61,10 @@ namespace SimpleSender.Tests
                 Assert.Same(Tab("Vendas"), Accounts.TabControl1.SelectedTab);
                 Assert.True(Find("Vendas", "BtnConnect").Visible);
                 Assert.Contains("Vendas\r\n", Saved());
+                // Closing the window only hides it: the account's tab is there when it opens again.
+                Accounts.Close();
+                Accounts.Show();
+                Assert.NotNull(Tab("Vendas"));
                 Remove("Vendas");
             });
         }

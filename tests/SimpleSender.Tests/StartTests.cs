@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using SimpleSender.My;
 using Xunit;
@@ -12,12 +13,14 @@ namespace SimpleSender.Tests
         {
             string shown = null;
             double closeLicense = 0;
-            Ui.Run(() =>
+            // The start runs its own message loop, on a thread of its own as a program does, so
+            // that Ui's loop is left as it was.
+            var start = new Thread(() =>
             {
-                var timer = new Timer { Interval = 200 };
+                var timer = new System.Windows.Forms.Timer { Interval = 200 };
                 timer.Tick += (s, e) =>
                 {
-                    Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is FrmLicenciar && f.Visible);
+                    Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible);
                     if (form == null)
                         return;
                     timer.Stop();
@@ -30,6 +33,9 @@ namespace SimpleSender.Tests
                 timer.Start();
                 Program.Main();
             });
+            start.SetApartmentState(ApartmentState.STA);
+            start.Start();
+            Assert.True(start.Join(30000));
             Assert.Equal("FrmLicenciar", shown);
             Assert.Equal(-1d, closeLicense);
         }

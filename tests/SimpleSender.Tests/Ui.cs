@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -6,8 +7,31 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
+namespace System.Runtime.CompilerServices
+{
+    [AttributeUsage(AttributeTargets.Method)]
+    internal sealed class ModuleInitializerAttribute : Attribute
+    {
+    }
+}
+
 namespace SimpleSender.Tests
 {
+    internal static class Isolation
+    {
+        /// <summary>
+        /// Before any test, the data folder and the user settings move to a new temporary folder,
+        /// so that the tests start empty and leave the user's own data alone.
+        /// </summary>
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void Start()
+        {
+            string home = Path.Combine(Path.GetTempPath(), "SimpleSender.Tests-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(home, "config"));
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(home, "data"));
+        }
+    }
+
     /// <summary>
     /// Runs test code on one UI thread with a message loop, as the program runs its forms, and
     /// answers the modal windows (dialogs and message boxes) that the code under test opens.
