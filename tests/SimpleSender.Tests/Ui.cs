@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -32,7 +33,10 @@ namespace SimpleSender.Tests
                 watcher.Tick += (s, e) => Answer();
                 watcher.Start();
                 ready.Set();
-                Application.Run();
+                // Mono ends this loop too when a nested Application.Run(form) ends, as the
+                // start's does: it is started again for the next test.
+                while (true)
+                    Application.Run();
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.IsBackground = true;
@@ -102,7 +106,9 @@ namespace SimpleSender.Tests
                 }
                 if (form.GetType().Name.Contains("MessageBox"))
                 {
-                    LastMessage = string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text));
+                    // Mono paints the message itself: its text is only in the form's msgbox_text.
+                    LastMessage = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(form)
+                        + " " + string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text));
                     form.Close();
                 }
             }
