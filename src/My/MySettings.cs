@@ -22,6 +22,16 @@ namespace SimpleSender.My
         }
 
         /// <summary>
+        /// Mono's settings provider writes a setting that still holds its default only once it has
+        /// been assigned, so the list edited in place is assigned to itself first.
+        /// </summary>
+        public override void Save()
+        {
+            ordermessages = ordermessages;
+            base.Save();
+        }
+
+        /// <summary>
         /// The order in which each step of the conversation sends its kinds of message. The
         /// default is the designer's order of FrmSelectorMessage.
         /// </summary>

@@ -17,10 +17,10 @@ namespace SimpleSender.Tests
         /// </summary>
         private static void NoSavedSettings()
         {
+            // The tests' own folder (see Isolation), which holds only their user settings.
             string root = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
-            foreach (string company in Directory.GetDirectories(root))
-                foreach (string folder in Directory.GetDirectories(company, "SimpleSender.Tests*"))
-                    Directory.Delete(folder, true);
+            if (Directory.Exists(root))
+                Directory.Delete(root, true);
             MySettingsProperty.Settings.Reload();
         }
 

@@ -57,10 +57,7 @@ namespace SimpleSender.Tests
                 watcher.Tick += (s, e) => Answer();
                 watcher.Start();
                 ready.Set();
-                // Mono ends this loop too when a nested Application.Run(form) ends, as the
-                // start's does: it is started again for the next test.
-                while (true)
-                    Application.Run();
+                Application.Run();
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.IsBackground = true;
