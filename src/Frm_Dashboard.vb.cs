@@ -838,7 +838,7 @@ namespace SimpleSender
             if (Operators.CompareString(oldRef, old_res, false) != 0)
             {
                 oldRef = old_res;
-                ListView1.Items.Clear();
+                ListView2.Items.Clear();
                 foreach (var ww in WhatsAppAccounts.WhatsAppIntances)
                 {
                     if (ww is object && await ww.IsLoggedIn())

@@ -157,8 +157,12 @@ namespace SimpleSender.Tests
                 ListViewItem item = list.Items.Cast<ListViewItem>().Single();
                 Assert.Equal("Ana", item.Text);
                 Assert.Equal("5511900000002", item.SubItems[1].Text);
-                MyProject.Forms.FrmDashboard.Close();
+                // A removed account leaves the list, and the log of sends stays.
+                MyProject.Forms.FrmDashboard.ListView1.Items.Add("enviada");
                 Remove("Ana");
+                Ui.WaitFor(() => list.Items.Count == 0);
+                Assert.Equal(1, MyProject.Forms.FrmDashboard.ListView1.Items.Count);
+                MyProject.Forms.FrmDashboard.Close();
                 Remove("Bia");
             });
         }

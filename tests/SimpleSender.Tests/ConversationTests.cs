@@ -33,7 +33,7 @@ namespace SimpleSender.Tests
             AccountTests.LogIn("ContaB", Bia);
             Dashboard.Show();
             Ui.WaitFor(() => Dashboard.ListView2.Items.Count == 2);
-            // Timer2 empties the log once more when it sees the accounts' new state.
+            // Timer2 lists the accounts again each time it sees their state change.
             Ui.Pump(1500);
             foreach (ListViewItem item in Dashboard.ListView2.Items)
                 item.Checked = true;
