@@ -112,7 +112,7 @@ namespace SimpleSender
 
         public async Task<string> SendFile(string number, string file, string caption, bool asVoice)
         {
-            string options = asVoice ? "{caption: " + JsonConvert.SerializeObject(caption) + ", type: 'audio', isPtt: true}" : "{caption: " + JsonConvert.SerializeObject(caption) + "}";
+            string options = "{caption: " + JsonConvert.SerializeObject(caption) + (asVoice ? ", type: 'audio', isPtt: true}" : "}");
             return await Execute("WPP.chat.sendFileMessage(" + JsonConvert.SerializeObject(number + "@c.us") + ", " + JsonConvert.SerializeObject(WhatsAppAccounts.PrepareWhatsAppfile(file)) + ", " + options + ")");
         }
 
