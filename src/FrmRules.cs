@@ -1509,6 +1509,9 @@ namespace SimpleSender
             // Runs before FrmAutoReply_Load (see the constructor), so this is only the default for
             // a new rule.
             CheckBoxEnable.Checked = true;
+            // Mono keeps the last DialogResult when the shared form is shown again; .NET starts
+            // each ShowDialog with None, so Cancelar and the close box report no OK.
+            DialogResult = DialogResult.None;
         }
 
         private void ButtonEmoji_Click(object sender, EventArgs e)
@@ -1696,6 +1699,8 @@ namespace SimpleSender
 
                             // FrmSetCaption is a shared default instance. Only an OK result from
                             // it changes the caption.
+                            // Mono keeps the last result of a dialog shown again; .NET resets it.
+                            MyProject.Forms.FrmSetCaption.DialogResult = DialogResult.None;
                             MyProject.Forms.FrmSetCaption.ShowDialog();
                             if (MyProject.Forms.FrmSetCaption.dlgResult == DialogResult.OK)
                                 ListViewAttachment.SelectedItems[0].SubItems[2].Text = MyProject.Forms.FrmSetCaption.Caption;

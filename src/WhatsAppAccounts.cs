@@ -113,6 +113,9 @@ namespace SimpleSender
         /// </summary>
         public static void AddWhatsAppAccount()
         {
+            // Mono keeps the last DialogResult of the shared dialog; .NET starts each ShowDialog
+            // with None, so a close box after an earlier OK adds nothing.
+            MyProject.Forms.FrmAddIntance.DialogResult = DialogResult.None;
             MyProject.Forms.FrmAddIntance.ShowDialog();
             string text = MyProject.Forms.FrmAddIntance.AccountName;
             if (Operators.CompareString(text, "", false) != 0)

@@ -59,17 +59,7 @@ namespace SimpleSender.Tests
                         window = X.Find(display, X.XDefaultRootWindow(display), "Sistema de Lincen").Except(before).FirstOrDefault();
                     }
                     Assert.NotEqual(IntPtr.Zero, window);
-                    var message = new X.ClientMessage
-                    {
-                        type = 33,
-                        display = display,
-                        window = window,
-                        messageType = X.XInternAtom(display, "WM_PROTOCOLS", false),
-                        format = 32,
-                        l0 = X.XInternAtom(display, "WM_DELETE_WINDOW", false),
-                    };
-                    X.XSendEvent(display, window, false, IntPtr.Zero, ref message);
-                    X.XFlush(display);
+                    X.Close(display, window);
                     Assert.True(program.WaitForExit(15000), "the program kept running");
                     Assert.Equal(0, program.ExitCode);
                 }
@@ -83,7 +73,7 @@ namespace SimpleSender.Tests
         }
 
         /// <summary>Just enough of libX11 to find a window by its name and ask it to close.</summary>
-        private static class X
+        internal static class X
         {
             [StructLayout(LayoutKind.Sequential, Size = 192)]
             public struct ClientMessage
@@ -107,6 +97,22 @@ namespace SimpleSender.Tests
             [DllImport("libX11")] private static extern int XQueryTree(IntPtr display, IntPtr window, out IntPtr root, out IntPtr parent, out IntPtr children, out int count);
             [DllImport("libX11")] private static extern int XFetchName(IntPtr display, IntPtr window, out IntPtr name);
             [DllImport("libX11")] private static extern int XFree(IntPtr data);
+
+            /// <summary>Asks the window to close, as its close box does.</summary>
+            public static void Close(IntPtr display, IntPtr window)
+            {
+                var message = new ClientMessage
+                {
+                    type = 33,
+                    display = display,
+                    window = window,
+                    messageType = XInternAtom(display, "WM_PROTOCOLS", false),
+                    format = 32,
+                    l0 = XInternAtom(display, "WM_DELETE_WINDOW", false),
+                };
+                XSendEvent(display, window, false, IntPtr.Zero, ref message);
+                XFlush(display);
+            }
 
             /// <summary>The windows from parent down whose names start with prefix.</summary>
             public static List<IntPtr> Find(IntPtr display, IntPtr parent, string prefix)
