@@ -12,7 +12,7 @@ namespace SimpleSender.Tests
         private static FrmWhatsApp Accounts => MyProject.Forms.FrmWhatsApp;
 
         // Application.ProductName read here would be this assembly's product.
-        private static string Saved() => Interaction.GetSetting("SimpleSender", "SavedInstances", "names", "");
+        internal static string Saved() => Interaction.GetSetting("SimpleSender", "SavedInstances", "names", "");
 
         private static TabPage Tab(string name) => Accounts.TabControl1.TabPages.Cast<TabPage>().FirstOrDefault(t => t.Name == name);
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using Microsoft.VisualBasic;
 using SimpleSender.My;
 using Xunit;
 
@@ -55,11 +54,11 @@ namespace SimpleSender.Tests
 
                 // Contas, Adicionar Contas: OK, then a name typed and the close box.
                 AccountTests.Add("Conta A");
-                string saved = Interaction.GetSetting("SimpleSender", "SavedInstances", "names", "");
+                string saved = AccountTests.Saved();
                 Answer<FrmAddIntance>(d => { d.TxtAccountName.Text = "Conta X"; CloseBox(d); });
                 MyProject.Forms.FrmWhatsApp.IconButton2.PerformClick();
                 Assert.DoesNotContain(WhatsAppAccounts.WhatsAppIntances, w => w.Name == "Conta X");
-                Assert.Equal(saved, Interaction.GetSetting("SimpleSender", "SavedInstances", "names", ""));
+                Assert.Equal(saved, AccountTests.Saved());
                 AccountTests.Remove("Conta A");
 
                 // Rule dialog, Set Caption: OK, then a caption typed and the close box.
