@@ -645,9 +645,12 @@ namespace SimpleSender
             }
             else
             {
-                // Random.Next(10000) gives an id from 0 to 9999.
+                // Random.Next(10000) gives an id from 0 to 9999, drawn again while a saved script
+                // has it, so UpdateData finds this script alone.
                 var random = new Random();
                 var numeroAleatorio = random.Next(10000);
+                while (BData.ListData().Exists(script => script.Id == numeroAleatorio))
+                    numeroAleatorio = random.Next(10000);
                 NewData.Id = numeroAleatorio;
                 BData.AddNewData(NewData);
             }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Microsoft.VisualBasic.CompilerServices;
+using Newtonsoft.Json;
 using SimpleSender.My;
 
 namespace SimpleSender
@@ -59,7 +60,7 @@ namespace SimpleSender
                 else if (Operators.CompareString(kind, "Enquete", false) == 0 && ModuleConfig.IsPoll)
                 {
                     // OptionsPoll holds the options as FrmPollMessage saves them: "['a','b',]".
-                    string[] options = ModuleConfig.OptionsPoll.Replace("'", "").Replace("[", "").Replace("]", "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+                    string[] options = JsonConvert.DeserializeObject<string[]>(ModuleConfig.OptionsPoll);
                     await sender.SendPoll(number, ModuleConfig.MessagePoll, options);
                     Log(dashboard, from, to, ModuleConfig.MessagePoll);
                 }

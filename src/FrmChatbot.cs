@@ -888,8 +888,10 @@ namespace SimpleSender
                 item.SubItems[2].Text = enable ? "True" : "False";
             }
             // The file is saved on every status change, including the one made while the form
-            // loads.
-            SaveAutoReplyRules();
+            // loads, unless rules.json failed to load: the list then holds none or only part of
+            // its rules, and saving it would erase the others.
+            if (!RulesLoadFailed)
+                SaveAutoReplyRules();
         }
 
         private void SaveAutoReplyRules()
@@ -916,6 +918,8 @@ namespace SimpleSender
             }
         }
 
+        private bool RulesLoadFailed;
+
         private void LoadAutoReplyRules()
         {
             try
@@ -925,7 +929,7 @@ namespace SimpleSender
                 if (File.Exists(ClsSpecialDirectories.Getdata() + "rules.json"))
                 {
                     // An empty file, or one holding only null, deserializes to null. The loop
-                    // below then throws, and the catch reports it.
+                    // below then throws, and the catch reports it and keeps the file.
                     List<ClsRuleModel> rulesList = JsonConvert.DeserializeObject<List<ClsRuleModel>>(File.ReadAllText(ClsSpecialDirectories.Getdata() + "rules.json"));
                     ListView1.Items.Clear();
                     foreach (ClsRuleModel rule in rulesList)
@@ -948,6 +952,7 @@ namespace SimpleSender
             }
             catch (Exception ex)
             {
+                RulesLoadFailed = true;
                 Interaction.MsgBox(ex.Message, MsgBoxStyle.Critical, Application.ProductName);
             }
         }
@@ -957,8 +962,8 @@ namespace SimpleSender
             // Set at runtime, so the window is never resizable whatever the designer settings say.
             FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             // Rules must be loaded before the status is applied below. SetRulesStatus saves
-            // whatever the list holds, so running it on an empty list would overwrite rules.json
-            // with an empty array.
+            // whatever the list holds once they loaded, so running it on an empty list would
+            // overwrite rules.json with an empty array.
             LoadAutoReplyRules();
             // A missing setting defaults to "1", so the chatbot starts enabled until it has been
             // switched off once. The comparison is binary, so only the exact text "1" counts as

@@ -1,5 +1,6 @@
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
+using Newtonsoft.Json;
 using System;
 using System.Collections;
 using System.ComponentModel;
@@ -331,14 +332,14 @@ namespace SimpleSender
             else
             {
                 ModuleConfig.MessagePoll = RichTextBox1.Text;
-                // Every option is written with a trailing comma, including the last one. The
-                // loader depends on dropping the resulting empty piece.
+                // Every option is written as a quoted, escaped string with a trailing comma,
+                // including the last one, so commas, apostrophes and brackets stay in the option.
                 ModuleConfig.OptionsPoll = "[";
                 try
                 {
                     enumerator = ListBox1.Items.GetEnumerator();
                     while (enumerator.MoveNext())
-                        ModuleConfig.OptionsPoll += string.Format("'{0}',", enumerator.Current);
+                        ModuleConfig.OptionsPoll += string.Format("{0},", JsonConvert.ToString(Conversions.ToString(enumerator.Current), '\''));
                 }
                 finally
                 {
@@ -357,22 +358,16 @@ namespace SimpleSender
             CheckBox1.Checked = ModuleConfig.IsPoll;
             RichTextBox1.Text = ModuleConfig.MessagePoll;
             var txt = ModuleConfig.OptionsPoll;
-            // Stored options look like "['Sim','Não',]". Quotes and brackets are stripped, leaving
-            // "Sim,Não,". An option holding a comma, apostrophe or square bracket therefore comes
-            // back split or changed.
-            txt = txt.Replace("'", "");
-            txt = txt.Replace("[", "");
-            txt = txt.Replace("]", "");
-            // Split always returns at least one element, so the do-while below may read index 0
-            // even for an empty string. For example, "Sim,Não," gives {"Sim", "Não", ""}.
-            string[] Splitar = txt.Split(',');
+            // Stored options look like "['Sim','Não',]", read back as a JSON array, which allows
+            // the quotes and the trailing comma. An empty value gives one empty piece, because
+            // the do-while below reads index 0.
+            string[] Splitar = JsonConvert.DeserializeObject<string[]>(txt) ?? new[] { "" };
             int i = 0;
             do
             {
                 {
                     string txt2 = Splitar[i];
-                    // Drops the empty piece left by the trailing comma, and any empty pieces from
-                    // an empty or bare "[]" value.
+                    // Drops the empty piece of an empty value.
                     if (!(txt2 == ""))
                     {
                         ListBox1.Items.Add(txt2);

@@ -1776,8 +1776,9 @@ namespace SimpleSender
 
         private void FrmAutoReply_Load(object sender, EventArgs e)
         {
-            // Default match mode for a new rule. A loaded rule overrides it below.
-            ComboBox1.Text = "=";
+            // Default match mode for a new rule, "Igual" (=), an item of the drop-down list. A
+            // loaded rule overrides it below.
+            ComboBox1.Text = "Igual";
             if (!(Rule == null))
             {
                 // Fields are filled in order and any exception is swallowed, so a failure silently
@@ -1975,7 +1976,17 @@ namespace SimpleSender
             // R stays null on cancel, so nothing on the form changes.
             object R = null;
             if (FD.ShowDialog() == DialogResult.OK)
-                R = Newtonsoft.Json.JsonConvert.DeserializeObject<ClsRuleModel>(File.ReadAllText(FD.FileName));
+            {
+                // A file that cannot be read or is not a rule is reported, and R stays null.
+                try
+                {
+                    R = Newtonsoft.Json.JsonConvert.DeserializeObject<ClsRuleModel>(File.ReadAllText(FD.FileName));
+                }
+                catch (Exception ex)
+                {
+                    Interaction.MsgBox(ex.Message, MsgBoxStyle.Critical, Application.ProductName);
+                }
+            }
             if (!(R == null))
             {
                 try

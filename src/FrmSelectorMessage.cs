@@ -38,9 +38,9 @@ namespace SimpleSender
                 return;
             object selected = RuntimeHelpers.GetObjectValue(ListBox1.SelectedItem);
             // Removing first is fine because newIndex was checked against the full count: moving
-            // the second-last item down gives Count - 1, an append. Remove takes the first equal
-            // entry, so with duplicate texts the earliest copy moves.
-            ListBox1.Items.Remove(RuntimeHelpers.GetObjectValue(selected));
+            // the second-last item down gives Count - 1, an append. The selected row itself is
+            // removed, so with duplicate texts that copy moves.
+            ListBox1.Items.RemoveAt(ListBox1.SelectedIndex);
             ListBox1.Items.Insert(newIndex, RuntimeHelpers.GetObjectValue(selected));
             // Reselecting lets repeated clicks keep moving the same item.
             ListBox1.SetSelected(newIndex, true);

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
@@ -800,7 +801,7 @@ namespace SimpleSender
         private void Timer1_Tick(object sender, EventArgs e)
         {
             VBMath.Randomize();
-            Timer1.Interval = Convert.ToInt32(Math.Round((Conversion.Int(VBMath.Rnd() * Convert.ToSingle(NumericUpDown2.Value)) + Convert.ToSingle(NumericUpDown1.Value)) * 1000f));
+            Timer1.Interval = Convert.ToInt32(Math.Round((Conversion.Int(VBMath.Rnd() * Convert.ToSingle(NumericUpDown2.Value - NumericUpDown1.Value + 1m)) + Convert.ToSingle(NumericUpDown1.Value)) * 1000f));
             EngagerModule.Send1();
         }
 
@@ -865,8 +866,8 @@ namespace SimpleSender
 
         public bool ItemExistsInListView(ListView listView, string itemText)
         {
-            // Search for the item by its text
-            ListViewItem foundItem = listView.FindItemWithText(itemText);
+            // Search for the item whose text is the whole name, not a prefix or a subitem
+            ListViewItem foundItem = listView.Items.Cast<ListViewItem>().FirstOrDefault(item => Operators.CompareString(item.Text, itemText, false) == 0);
 
             // Return true if the item is found, otherwise false
             return foundItem != null;

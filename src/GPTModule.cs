@@ -1,7 +1,9 @@
+using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using Newtonsoft.Json;
 using System;
 using System.IO;
+using System.Windows.Forms;
 
 namespace SimpleSender
 {
@@ -10,8 +12,8 @@ namespace SimpleSender
         public static GptModel CurrentGPTModel;
 
         /// <summary>
-        /// Any failure while serializing or writing is swallowed, so callers get no signal that the
-        /// settings were not saved.
+        /// A failure while serializing or writing is shown in a message box, as the chatbot shows a
+        /// failed save of its rules.
         /// </summary>
         public static void SaveGPTtoJson(GptModel gptModel)
         {
@@ -25,6 +27,7 @@ namespace SimpleSender
             {
                 ProjectData.SetProjectError(ex);
                 Exception ex2 = ex;
+                Interaction.MsgBox(ex2.Message, MsgBoxStyle.Critical, Application.ProductName);
                 ProjectData.ClearProjectError();
             }
         }

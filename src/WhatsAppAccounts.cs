@@ -300,7 +300,7 @@ namespace SimpleSender
                 case ".gif":
                     return "image/gif";
                 case ".mp4":
-                    return "video/mpeg";
+                    return "video/mp4";
                 case ".pdf":
                     return "application/pdf";
                 case ".txt":

@@ -123,6 +123,25 @@ namespace SimpleSender.Tests
         }
 
         [Fact]
+        public void ARulesFileThatFailsPartwayIsReportedAndNeverOverwrittenByTheStatus()
+        {
+            Ui.Run(() =>
+            {
+                string broken = "[{\"RuleName\":\"Preço\",\"RuleKeyword\":\"preco\"},null]";
+                File.WriteAllText(Rules, broken);
+                Ui.LastMessage = null;
+                var form = new FrmChatbot();
+                form.Show();
+                Assert.NotNull(Ui.LastMessage);
+                Assert.Equal(new[] { "Preço = [preco] True" }, Rows(form));
+                form.Panel10.PerformClick();
+                Assert.Equal("0", Started());
+                Assert.Equal(broken, File.ReadAllText(Rules));
+                form.Close();
+            });
+        }
+
+        [Fact]
         public void ResetRemovesTheUsersFileAndAutoReplyOpensTheRuleDialog()
         {
             Ui.Run(() =>

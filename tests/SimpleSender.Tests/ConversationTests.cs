@@ -97,12 +97,12 @@ namespace SimpleSender.Tests
                     Prepare("2222", new BDataMessageModel { text = "Bom dia", media = Path.Combine(Path.GetTempPath(), "voz.ogg"), hasAudio = true, delay = 0 });
                     ModuleConfig.IsPoll = true;
                     ModuleConfig.MessagePoll = "Gostou?";
-                    ModuleConfig.OptionsPoll = "['Sim','Não',]";
+                    ModuleConfig.OptionsPoll = "['Sim','D\\'Ávila, [já]',]";
                     order.Clear();
                     order.AddRange(new[] { "Enquete", "Mensagem", "Ligação fake", "Vcard" });
                     EngagerModule.Send1();
                     Ui.WaitFor(() => Received("ContaB").Length == 2);
-                    Assert.Equal(new[] { "De " + Ana + ": [enquete] Gostou? (Sim, Não)", "De " + Ana + ": [áudio]" }, Received("ContaB"));
+                    Assert.Equal(new[] { "De " + Ana + ": [enquete] Gostou? (Sim, D'Ávila, [já])", "De " + Ana + ": [áudio]" }, Received("ContaB"));
                     Assert.Equal(new[] { Ana + "|" + Bia + "|Gostou?", Ana + "|" + Bia + "|Bom dia" }, Log());
                 }
                 finally

@@ -44,6 +44,7 @@ namespace SimpleSender.Tests
             Ui.Run(() =>
             {
                 FrmRules rules = Open();
+                Assert.Equal("Igual", rules.ComboBox1.Text);
                 rules.TextBoxRuleName.Text = "Boas-vindas";
                 rules.TextBoxKeyword.Text = "oi";
                 rules.TextBoxMessage.Text = "Olá!";

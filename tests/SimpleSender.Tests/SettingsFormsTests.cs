@@ -73,25 +73,25 @@ namespace SimpleSender.Tests
                 form.Show();
                 form.CheckBox1.Checked = true;
                 form.RichTextBox1.Text = "Gostou?";
-                foreach (string option in new[] { "Sim", "", "Não", "Talvez" })
+                foreach (string option in new[] { "Sim", "", "Não", "Talvez", "D'Ávila, [já]" })
                 {
                     form.TextBox1.Text = option;
                     form.Button2.PerformClick();
                 }
                 form.ListBox1.SelectedIndex = 2;
                 Events.Raise(form.LinkLabel1, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(form.LinkLabel1.Links[0]));
-                Assert.Equal(new[] { "Sim", "Não" }, Items(form.ListBox1));
+                Assert.Equal(new[] { "Sim", "Não", "D'Ávila, [já]" }, Items(form.ListBox1));
                 form.Button1.PerformClick();
                 Assert.True(form.IsDisposed);
                 Assert.True(ModuleConfig.IsPoll);
                 Assert.Equal("Gostou?", ModuleConfig.MessagePoll);
-                Assert.Equal("['Sim','Não',]", ModuleConfig.OptionsPoll);
+                Assert.Equal("['Sim','Não','D\\'Ávila, [já]',]", ModuleConfig.OptionsPoll);
 
                 form = new FrmPollMessage();
                 form.Show();
                 Assert.True(form.CheckBox1.Checked);
                 Assert.Equal("Gostou?", form.RichTextBox1.Text);
-                Assert.Equal(new[] { "Sim", "Não" }, Items(form.ListBox1));
+                Assert.Equal(new[] { "Sim", "Não", "D'Ávila, [já]" }, Items(form.ListBox1));
                 form.Close();
                 ModuleConfig.IsPoll = false;
             });
