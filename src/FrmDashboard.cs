@@ -779,7 +779,7 @@ namespace SimpleSender
         private string oldRef;
         public FrmDashboard()
         {
-            Load += FrmDashboardvb_Load;
+            Load += FrmDashboard_Load;
             oldRef = "";
             InitializeComponent();
         }
@@ -810,7 +810,7 @@ namespace SimpleSender
             ListView1.Items.Clear();
         }
 
-        private void FrmDashboardvb_Load(object sender, EventArgs e)
+        private void FrmDashboard_Load(object sender, EventArgs e)
         {
         }
 
