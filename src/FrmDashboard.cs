@@ -824,41 +824,41 @@ namespace SimpleSender
 
         private async void Timer2_Tick(object sender, EventArgs e)
         {
-            string old_res = "";
-            foreach (var ww in WhatsAppAccounts.WhatsAppIntances)
+            string state = "";
+            foreach (var account in WhatsAppAccounts.WhatsAppIntances)
             {
-                if (ww is object)
+                if (account is object)
                 {
-                    string size = ww.Name;
-                    var dire = await ww.GetMe();
-                    bool loggedIn = await ww.IsLoggedIn();
-                    old_res = old_res + size + dire + Conversions.ToString(loggedIn);
+                    string name = account.Name;
+                    var me = await account.GetMe();
+                    bool loggedIn = await account.IsLoggedIn();
+                    state = state + name + me + Conversions.ToString(loggedIn);
                 }
             }
 
-            if (Operators.CompareString(oldRef, old_res, false) != 0)
+            if (Operators.CompareString(oldRef, state, false) != 0)
             {
-                oldRef = old_res;
+                oldRef = state;
                 ListView2.Items.Clear();
-                foreach (var ww in WhatsAppAccounts.WhatsAppIntances)
+                foreach (var account in WhatsAppAccounts.WhatsAppIntances)
                 {
-                    if (ww is object && await ww.IsLoggedIn())
+                    if (account is object && await account.IsLoggedIn())
                     {
-                        var V = new ListViewItem();
-                        V.Tag = ww;
-                        V.Text = ww.AccountName;
-                        Id  dy = Newtonsoft.Json.JsonConvert.DeserializeObject<Id>(await ww.GetMe());
-                        if (dy is object)
+                        var item = new ListViewItem();
+                        item.Tag = account;
+                        item.Text = account.AccountName;
+                        Id id = Newtonsoft.Json.JsonConvert.DeserializeObject<Id>(await account.GetMe());
+                        if (id is object)
                         {
-                            V.SubItems.Add(dy.user);
+                            item.SubItems.Add(id.user);
                         }
                         else
                         {
-                            V.SubItems.Add("N/A");
+                            item.SubItems.Add("N/A");
                         }
 
-                        if (!ItemExistsInListView(ListView2, V.Text))
-                            ListView2.Items.Add(V);
+                        if (!ItemExistsInListView(ListView2, item.Text))
+                            ListView2.Items.Add(item);
                     }
                 }
             }
