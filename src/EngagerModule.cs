@@ -17,7 +17,7 @@ namespace SimpleSender
         /// own delay, in the order of the kinds saved in ordermessages. Each send is logged on the
         /// dashboard.
         /// </summary>
-        public static async void Send1()
+        public static async void Send()
         {
             FrmDashboard dashboard = MyProject.Forms.FrmDashboard;
             var accounts = new List<ListViewItem>();

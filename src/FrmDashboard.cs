@@ -802,7 +802,7 @@ namespace SimpleSender
         {
             VBMath.Randomize();
             Timer1.Interval = Convert.ToInt32(Math.Round((Conversion.Int(VBMath.Rnd() * Convert.ToSingle(NumericUpDown2.Value - NumericUpDown1.Value + 1m)) + Convert.ToSingle(NumericUpDown1.Value)) * 1000f));
-            EngagerModule.Send1();
+            EngagerModule.Send();
         }
 
         private void Button1_Click(object sender, EventArgs e)

@@ -100,7 +100,7 @@ namespace SimpleSender.Tests
                     ModuleConfig.OptionsPoll = "['Sim','D\\'Ávila, [já]',]";
                     order.Clear();
                     order.AddRange(new[] { "Enquete", "Mensagem", "Ligação fake", "Vcard" });
-                    EngagerModule.Send1();
+                    EngagerModule.Send();
                     Ui.WaitFor(() => Received("ContaB").Length == 2);
                     Assert.Equal(new[] { "De " + Ana + ": [enquete] Gostou? (Sim, D'Ávila, [já])", "De " + Ana + ": [áudio]" }, Received("ContaB"));
                     Assert.Equal(new[] { Ana + "|" + Bia + "|Gostou?", Ana + "|" + Bia + "|Bom dia" }, Log());
@@ -124,7 +124,7 @@ namespace SimpleSender.Tests
                 {
                     Prepare("3333", Text("Oi"));
                     Dashboard.ListView2.Items[1].Checked = false;
-                    EngagerModule.Send1();
+                    EngagerModule.Send();
                     Ui.Pump(500);
                     Assert.Empty(Received("ContaA"));
                     Assert.Empty(Received("ContaB"));
