@@ -122,7 +122,7 @@ namespace SimpleSender
             {
                 WhatsIntance = new WhatsAppIntance();
                 WhatsIntance.Name = text;
-                WhatsIntance.Int();
+                WhatsIntance.Init();
                 WhatsAppIntances.Add(WhatsIntance);
                 // Only names without a tab get one, so running this after each add does not
                 // duplicate existing tabs.
@@ -275,7 +275,7 @@ namespace SimpleSender
                     {
                         WhatsIntance = new WhatsAppIntance();
                         WhatsIntance.Name = text2.Trim();
-                        WhatsIntance.Int();
+                        WhatsIntance.Init();
                         WhatsAppIntances.Add(WhatsIntance);
                     }
                 }

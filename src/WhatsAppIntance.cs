@@ -71,7 +71,7 @@ namespace SimpleSender
             get { return Name; }
         }
 
-        public async void Int()
+        public async void Init()
         {
             string folder = ClsSpecialDirectories.Getdata() + Name;
             CoreWebView2Environment environment = await CoreWebView2Environment.CreateAsync(null, folder);
