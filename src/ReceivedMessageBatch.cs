@@ -8,7 +8,7 @@ namespace SimpleSender
     /// <summary>
     /// Wraps a batch under the key inputMessage. The list stays null when that key is missing.
     /// </summary>
-    public class ReceivedMessage2
+    public class ReceivedMessageBatch
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private List<ReceivedMessage> _inputMessage;
