@@ -19,15 +19,14 @@ namespace SimpleSender
         {
             try
             {
-                string text = JsonConvert.SerializeObject((object)gptModel, Formatting.Indented);
+                string text = JsonConvert.SerializeObject(gptModel, Formatting.Indented);
                 // The file name is appended directly to Getdata() with no separator inserted here.
-                File.WriteAllText(Conversions.ToString(Operators.ConcatenateObject(ClsSpecialDirectories.Getdata(), (object)"gtp.json")), text);
+                File.WriteAllText(ClsSpecialDirectories.Getdata() + "gtp.json", text);
             }
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
-                Interaction.MsgBox(ex2.Message, MsgBoxStyle.Critical, Application.ProductName);
+                Interaction.MsgBox(ex.Message, MsgBoxStyle.Critical, Application.ProductName);
                 ProjectData.ClearProjectError();
             }
         }
@@ -40,7 +39,7 @@ namespace SimpleSender
         {
             try
             {
-                string text = File.ReadAllText(Conversions.ToString(Operators.ConcatenateObject(ClsSpecialDirectories.Getdata(), (object)"gtp.json")));
+                string text = File.ReadAllText(ClsSpecialDirectories.Getdata() + "gtp.json");
                 return JsonConvert.DeserializeObject<GptModel>(text);
             }
             catch (Exception ex)

@@ -332,9 +332,7 @@ namespace SimpleSender
         public static string ConvertBase64(string FilePath)
         {
             byte[] bytes = File.ReadAllBytes(FilePath);
-            string mimeType = GetMimeType(FilePath);
-            string result = Convert.ToBase64String(bytes);
-            return result;
+            return Convert.ToBase64String(bytes);
         }
     }
 }
