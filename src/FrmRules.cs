@@ -1592,8 +1592,8 @@ namespace SimpleSender
                     var newItem = new ListViewItem { Tag = FileElement };
                     // The shown name is the part after the last backslash. For example,
                     // "C:\fotos\a.png" gives "a.png", and the full path stays in Tag.
-                    string[] obj = Strings.Split(FileElement, "\\");
-                    newItem.Text = obj[Information.UBound(obj, 1)];
+                    string[] parts = Strings.Split(FileElement, "\\");
+                    newItem.Text = parts[Information.UBound(parts, 1)];
                     newItem.SubItems.Add("Photo");
                     newItem.SubItems.Add("");
                     newItem.ImageIndex = 1;
@@ -1620,8 +1620,8 @@ namespace SimpleSender
                 foreach (string FileElement in FileOpenDialog.FileNames)
                 {
                     var newItem = new ListViewItem { Tag = FileElement };
-                    string[] obj = Strings.Split(FileElement, "\\");
-                    newItem.Text = obj[Information.UBound(obj, 1)];
+                    string[] parts = Strings.Split(FileElement, "\\");
+                    newItem.Text = parts[Information.UBound(parts, 1)];
                     newItem.SubItems.Add("Document");
                     newItem.SubItems.Add("");
                     newItem.ImageIndex = 0;
@@ -1900,8 +1900,8 @@ namespace SimpleSender
                 foreach (string FileElement in FileOpenDialog.FileNames)
                 {
                     var newItem = new ListViewItem { Tag = FileElement };
-                    string[] obj = Strings.Split(FileElement, "\\");
-                    newItem.Text = obj[Information.UBound(obj, 1)];
+                    string[] parts = Strings.Split(FileElement, "\\");
+                    newItem.Text = parts[Information.UBound(parts, 1)];
                     newItem.SubItems.Add("Video");
                     newItem.SubItems.Add("");
                     newItem.ImageIndex = 1;
@@ -2037,8 +2037,8 @@ namespace SimpleSender
                 foreach (string FileElement in FileOpenDialog.FileNames)
                 {
                     var newItem = new ListViewItem { Tag = FileElement };
-                    string[] obj = Strings.Split(FileElement, "\\");
-                    newItem.Text = obj[Information.UBound(obj, 1)];
+                    string[] parts = Strings.Split(FileElement, "\\");
+                    newItem.Text = parts[Information.UBound(parts, 1)];
                     newItem.SubItems.Add("Audio");
                     newItem.SubItems.Add("");
                     newItem.ImageIndex = 2;
