@@ -625,13 +625,13 @@ namespace SimpleSender
             BDataModel NewData = new BDataModel();
             NewData.Title = assunto.Text;
             NewData.Messages = new List<BDataMessageModel>();
-            foreach (ListViewItem items in ListView1.Items)
+            foreach (ListViewItem item in ListView1.Items)
             {
                 var BDataMessage_ = new BDataMessageModel();
-                BDataMessage_.text = items.Text;
-                BDataMessage_.media = items.SubItems[1].Text;
-                BDataMessage_.hasAudio = Conversions.ToBoolean(items.SubItems[2].Text);
-                BDataMessage_.delay = Conversions.ToInteger(items.SubItems[3].Text);
+                BDataMessage_.text = item.Text;
+                BDataMessage_.media = item.SubItems[1].Text;
+                BDataMessage_.hasAudio = Conversions.ToBoolean(item.SubItems[2].Text);
+                BDataMessage_.delay = Conversions.ToInteger(item.SubItems[3].Text);
 
                 NewData.Messages.Add(BDataMessage_);
             }
