@@ -361,22 +361,22 @@ namespace SimpleSender
             // Stored options look like "['Sim','Não',]", read back as a JSON array, which allows
             // the quotes and the trailing comma. An empty value gives one empty piece, because
             // the do-while below reads index 0.
-            string[] Splitar = JsonConvert.DeserializeObject<string[]>(txt) ?? new[] { "" };
+            string[] options = JsonConvert.DeserializeObject<string[]>(txt) ?? new[] { "" };
             int i = 0;
             do
             {
                 {
-                    string txt2 = Splitar[i];
+                    string option = options[i];
                     // Drops the empty piece of an empty value.
-                    if (!(txt2 == ""))
+                    if (!(option == ""))
                     {
-                        ListBox1.Items.Add(txt2);
+                        ListBox1.Items.Add(option);
                     }
                 }
 
                 i += 1;
             }
-            while (i <= Splitar.Length - 1);
+            while (i <= options.Length - 1);
         }
 
         private void TextBox1_TextChanged(object sender, EventArgs e)
